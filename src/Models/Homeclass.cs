@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Web;
+
+namespace online_quiz.Models
+{
+    public class Homeclass : Ihome
+    {
+        public bool validateSTD(Student s)
+        {
+            using (QuizEntities10 h = new QuizEntities10())
+            {
+                try
+                {
+                    Student s1 = new Student();
+                   s1 = h.Students.First(x => x.Name.Equals(s.Name) && x.Password.Equals(s.Password));
+                    return true;
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+        }
+
+        public bool validateTEC(Teacher t)
+        {
+            using (QuizEntities10 h = new QuizEntities10())
+            {
+                try
+                {
+                    Teacher t1 = new Teacher();
+                    t1 = h.Teachers.First(y => y.Name.Equals(t.Name) && y.Password.Equals(t.Password));
+                    return true;
+                }
+                catch { return false; }
+            }
+        }
+        public void Add(Student s)
+        {
+            using (QuizEntities10 h = new QuizEntities10())
+            {
+                h.Students.Add(s);
+                h.SaveChanges();
+            }
+        }
+
+        public Student checkAvailability(string n)
+        {
+            Student s = null;
+            using (QuizEntities10 h = new QuizEntities10())
+            {
+                s = h.Students.First(x => x.Name.Equals(n));
+            }
+
+            return s;
+        }
+    }
+}

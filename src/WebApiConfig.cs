@@ -1,0 +1,18 @@
+using System.Web;
+using System.Web.Http;
+
+namespace online_quiz
+{
+    public static class WebApiConfig
+    {
+        public static void Register(HttpConfiguration config)
+        {
+            // The id segment is optional, so "api/{controller}" alone also matches this route.
+            config.Routes.MapHttpRoute(
+                name: "DefaultApi",
+                routeTemplate: "api/{controller}/{id}",
+                defaults: new { id = RouteParameter.Optional }
+            );
+        }
+    }
+}
