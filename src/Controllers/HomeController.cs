@@ -94,16 +94,16 @@ namespace online_quiz.Controllers
             {
                 var Name = Request["Name"];
 
-                // The name counts as available only when this call returns without throwing; any
-                // exception yields false.
+                // A student with this name is found, so the name is taken; the lookup throws when
+                // none has it, and the name is available.
                 h.checkAvailability(Name);
 
                 // AllowGet is needed because the availability check is called by GET from script.
-                return Json(true, JsonRequestBehavior.AllowGet);
+                return Json(false, JsonRequestBehavior.AllowGet);
             }
             catch
             {
-                return Json(false, JsonRequestBehavior.AllowGet);
+                return Json(true, JsonRequestBehavior.AllowGet);
             }
         }
 
