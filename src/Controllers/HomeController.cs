@@ -1,3 +1,4 @@
+using System;
 using System.Web.Mvc;
 using online_quiz.Models;
 
@@ -69,7 +70,7 @@ namespace online_quiz.Controllers
                     if (exists)
                     {
                         Teacher tec = new Teacher();
-                        // EmployeeId is never set on t, so this copies its default value.
+                        // validateTEC sets EmployeeId on t from the matching record.
                         tec.EmployeeId = t.EmployeeId;
                         tec.Name = t.Name;
                         tec.Password = t.Password;
@@ -101,7 +102,7 @@ namespace online_quiz.Controllers
                 // AllowGet is needed because the availability check is called by GET from script.
                 return Json(false, JsonRequestBehavior.AllowGet);
             }
-            catch
+            catch (InvalidOperationException)
             {
                 return Json(true, JsonRequestBehavior.AllowGet);
             }

@@ -14,9 +14,10 @@ namespace online_quiz.Models
                 {
                     Student s1 = new Student();
                    s1 = h.Students.First(x => x.Name.Equals(s.Name) && x.Password.Equals(s.Password));
+                    s.SId = s1.SId;
                     return true;
                 }
-                catch
+                catch (InvalidOperationException)
                 {
                     return false;
                 }
@@ -31,9 +32,10 @@ namespace online_quiz.Models
                 {
                     Teacher t1 = new Teacher();
                     t1 = h.Teachers.First(y => y.Name.Equals(t.Name) && y.Password.Equals(t.Password));
+                    t.EmployeeId = t1.EmployeeId;
                     return true;
                 }
-                catch { return false; }
+                catch (InvalidOperationException) { return false; }
             }
         }
         public void Add(Student s)
