@@ -12,8 +12,7 @@ namespace online_quiz.Models
             {
                 try
                 {
-                    Student s1 = new Student();
-                   s1 = h.Students.First(x => x.Name.Equals(s.Name) && x.Password.Equals(s.Password));
+                    Student s1 = h.Students.First(x => x.Name.Equals(s.Name) && x.Password.Equals(s.Password));
                     s.SId = s1.SId;
                     return true;
                 }
@@ -30,8 +29,7 @@ namespace online_quiz.Models
             {
                 try
                 {
-                    Teacher t1 = new Teacher();
-                    t1 = h.Teachers.First(y => y.Name.Equals(t.Name) && y.Password.Equals(t.Password));
+                    Teacher t1 = h.Teachers.First(y => y.Name.Equals(t.Name) && y.Password.Equals(t.Password));
                     t.EmployeeId = t1.EmployeeId;
                     return true;
                 }

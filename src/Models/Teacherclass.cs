@@ -42,8 +42,7 @@ namespace online_quiz.Models
             {
             using (QuizEntities10 h = new QuizEntities10())
             {
-                Quize q2 = new Quize();
-                q2 = h.Quizes.First(x => x.Id.Equals(q.Id));
+                Quize q2 = h.Quizes.First(x => x.Id.Equals(q.Id));
                 q2.Question = q.Question;
                 q2.opt1 = q.opt1;
                 q2.opt2 = q.opt2;
@@ -81,8 +80,7 @@ namespace online_quiz.Models
             {
                 using (QuizEntities10 h = new QuizEntities10())
                 {
-                    Quize q2 = new Quize();
-                    q2 = h.Quizes.First(x => x.Id.Equals(q.Id));
+                    Quize q2 = h.Quizes.First(x => x.Id.Equals(q.Id));
                     h.Quizes.Remove(q2);
                     h.SaveChanges();
                 }
